@@ -26,7 +26,7 @@ public class MatchManager : MonoBehaviour
 
     void Start()
     {
-     
+        StartCoroutine(SprawdzDaneMatchu());
     }
     void Update()
     {
