@@ -13,7 +13,7 @@ public static class Program
     public static void Main()
     {
         MainScene.Register();
-        Engine.LoadScene("mainScene");
+        Engine.Start("mainScene");
         string line;
         while (!Engine.quitRequested && (line = Console.ReadLine()) != null)
             Execute(line, Console.Out);

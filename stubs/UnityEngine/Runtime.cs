@@ -37,7 +37,7 @@ namespace UnityEngine
 
         public static void OpenURL(string url) => Console.WriteLine("OpenURL " + url);
 
-        public static void Quit() => Engine.quitRequested = true;
+        public static void Quit() => Engine.Quit();
     }
 
     // The public fields of a [Serializable] class.

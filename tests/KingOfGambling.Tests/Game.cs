@@ -26,7 +26,7 @@ public sealed class Game : IDisposable
         var proxy = new WebProxy(server?.Url ?? "http://127.0.0.1:" + GameServer.FreePort());
         HttpClient.DefaultProxy = proxy;
         WebRequest.DefaultWebProxy = proxy;
-        Engine.quitRequested = false;
+        Console.SetOut(Output);
     }
 
     public string SaveFile => Path.Combine(SaveFolder, "KingOfGambling", "save.evl");
@@ -34,7 +34,7 @@ public sealed class Game : IDisposable
     public Game Start()
     {
         MainScene.Register();
-        Engine.LoadScene("mainScene");
+        Engine.Start("mainScene");
         return this;
     }
 
