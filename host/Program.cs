@@ -39,11 +39,13 @@ public static class Program
                 Engine.SendMessageToAll("OnApplicationPause", true);
                 break;
             case "show":
+                // What is on the screen: UI under the canvas, as Unity draws it.
                 foreach (var gameObject in Engine.sceneObjects.Where(o => o.activeInHierarchy))
                 {
                     var text = gameObject.GetComponent<Text>()?.text ?? gameObject.GetComponent<InputField>()?.text;
-                    if (text != null)
-                        output.WriteLine(PathOf(gameObject.transform) + ": " + text);
+                    var path = PathOf(gameObject.transform);
+                    if (text != null && path.StartsWith("Canvas/"))
+                        output.WriteLine(path + ": " + text);
                 }
                 break;
             case "type":
