@@ -1,5 +1,6 @@
 // The start: loads mainScene on the engine stand-in and runs it, reading typed commands from standard input.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -32,7 +33,8 @@ public static class Program
                 Application.Quit();
                 break;
             case "wait":
-                for (int frames = (int)Math.Round(float.Parse(rest) / FrameTime); frames > 0 && !Engine.quitRequested; frames--)
+                float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds);
+                for (int frames = (int)Math.Round(seconds / FrameTime); frames > 0 && !Engine.quitRequested; frames--)
                     Engine.Frame(FrameTime);
                 break;
             case "pause":
@@ -50,7 +52,7 @@ public static class Program
                 break;
             case "type":
                 var (component, member) = Find(rest.Split(' ', 2)[0]);
-                var field = (InputField)component?.GetType().GetField(member ?? "")?.GetValue(component);
+                var field = component?.GetType().GetField(member ?? "")?.GetValue(component) as InputField;
                 if (field == null)
                     output.WriteLine("no such input field");
                 else
@@ -80,6 +82,10 @@ public static class Program
         catch (TargetInvocationException e)
         {
             Console.Error.WriteLine(e.InnerException);
+        }
+        catch (ArgumentException)
+        {
+            output.WriteLine("wrong argument");
         }
     }
 

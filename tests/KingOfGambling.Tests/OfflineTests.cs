@@ -86,9 +86,7 @@ public class OfflineTests
     public void CrashCashOutPaysBetTimesMultiplierAndCheatsShowTheCrashPoint()
     {
         using var game = Game.Returning(coins: 10000);
-        game.Run("GameManager.PrzejdzDoSekcji 5", "type CrashManager.betAmountField 1000");
-        game.Wait(0.05f);
-        game.Run("CrashManager.Zabetuj", "PanelAdm.Cheaty");
+        game.Run("GameManager.PrzejdzDoSekcji 5", "type CrashManager.betAmountField 1000", "wait 0.05", "CrashManager.Zabetuj", "PanelAdm.Cheaty");
         Assert.Equal(9000, GameManager.i.coinsy);
         var crash = CrashManager.i;
         game.Wait(0.05f);
@@ -112,17 +110,11 @@ public class OfflineTests
     public void CrashBetErrors()
     {
         using var game = Game.Returning(coins: 1000);
-        game.Run("GameManager.PrzejdzDoSekcji 5", "type CrashManager.betAmountField 500001");
-        game.Wait(0.05f);
-        game.Run("CrashManager.Zabetuj");
+        game.Run("GameManager.PrzejdzDoSekcji 5", "type CrashManager.betAmountField 500001", "wait 0.05", "CrashManager.Zabetuj");
         Assert.Equal(new[] { "ERROR! INPUT CORRECT NUMBER 1 - 500,000" }, Game.Messages);
-        game.Run("type CrashManager.betAmountField 1001");
-        game.Wait(0.05f);
-        game.Run("CrashManager.Zabetuj");
+        game.Run("type CrashManager.betAmountField 1001", "wait 0.05", "CrashManager.Zabetuj");
         Assert.Contains("ERROR!", Game.Messages);
-        game.Run("type CrashManager.betAmountField 100");
-        game.Wait(0.05f);
-        game.Run("CrashManager.Zabetuj", "CrashManager.Zabetuj");
+        game.Run("type CrashManager.betAmountField 100", "wait 0.05", "CrashManager.Zabetuj", "CrashManager.Zabetuj");
         Assert.Equal(900, GameManager.i.coinsy);
         Assert.Single(Game.Messages, m => m == "ERROR!");
     }
@@ -138,9 +130,7 @@ public class OfflineTests
         var header = GameManager.i.coinflipHeader.transform.Find("Sliding Area/Handle/Text").GetComponent<Text>();
         Assert.Equal(coinflip.idWygranego == 1 ? "WYGRA: CT" : "WYGRA: TT", header.text);
 
-        game.Run("type CoinflipManager.iloscGcInputField 100");
-        game.Wait(0.05f);
-        game.Run("CoinflipManager.Zabetuj 1");
+        game.Run("type CoinflipManager.iloscGcInputField 100", "wait 0.05", "CoinflipManager.Zabetuj 1");
         Assert.Equal(900, GameManager.i.coinsy);
         Assert.Equal(1, ProfilManager.i.iloscRozgrywekNaCoinflipie);
         Assert.True(game.WaitFor(() => coinflip.czekanieNaKolejnaRunde, 20));
@@ -155,13 +145,7 @@ public class OfflineTests
     {
         using var game = Game.Returning(coins: 1000);
         var coinflip = Game.Find<CoinflipManager>();
-        game.Run("GameManager.PrzejdzDoSekcji 11", "type CoinflipManager.iloscGcInputField 0");
-        game.Wait(0.05f);
-        game.Run("CoinflipManager.Zabetuj 2", "type CoinflipManager.iloscGcInputField 1001");
-        game.Wait(0.05f);
-        game.Run("CoinflipManager.Zabetuj 2", "type CoinflipManager.iloscGcInputField 100");
-        game.Wait(0.05f);
-        game.Run("CoinflipManager.Zabetuj 2", "CoinflipManager.Zabetuj 1");
+        game.Run("GameManager.PrzejdzDoSekcji 11", "type CoinflipManager.iloscGcInputField 0", "wait 0.05", "CoinflipManager.Zabetuj 2", "type CoinflipManager.iloscGcInputField 1001", "wait 0.05", "CoinflipManager.Zabetuj 2", "type CoinflipManager.iloscGcInputField 100", "wait 0.05", "CoinflipManager.Zabetuj 2", "CoinflipManager.Zabetuj 1");
         Assert.Equal(new[] { "ERROR! INPUT CORRECT NUMBER 1 - 500,000", "ERROR!", "-100", "ERROR!" }, Game.Messages);
         Assert.Equal(2, coinflip.graczZabetowalNa);
         Assert.True(game.WaitFor(() => coinflip.losowanieWygranego, 20));
@@ -174,9 +158,7 @@ public class OfflineTests
     {
         using var game = Game.Returning(coins: 1000);
         var jackpot = Game.Find<JackpotManager>();
-        game.Run("GameManager.PrzejdzDoSekcji 7", "type JackpotManager.betInput 100");
-        game.Wait(0.05f);
-        game.Run("JackpotManager.Zabetuj");
+        game.Run("GameManager.PrzejdzDoSekcji 7", "type JackpotManager.betInput 100", "wait 0.05", "JackpotManager.Zabetuj");
         Assert.Equal(900, GameManager.i.coinsy);
         game.Wait(0.05f);
         var mine = jackpot.Gracze.Single(g => g.nick == "Tester");
@@ -201,13 +183,7 @@ public class OfflineTests
     {
         using var game = Game.Returning(coins: 1000);
         var jackpot = Game.Find<JackpotManager>();
-        game.Run("GameManager.PrzejdzDoSekcji 7", "type JackpotManager.betInput 500001");
-        game.Wait(0.05f);
-        game.Run("JackpotManager.Zabetuj", "type JackpotManager.betInput 1001");
-        game.Wait(0.05f);
-        game.Run("JackpotManager.Zabetuj", "type JackpotManager.betInput 100");
-        game.Wait(0.05f);
-        game.Run("JackpotManager.Zabetuj", "JackpotManager.Zabetuj");
+        game.Run("GameManager.PrzejdzDoSekcji 7", "type JackpotManager.betInput 500001", "wait 0.05", "JackpotManager.Zabetuj", "type JackpotManager.betInput 1001", "wait 0.05", "JackpotManager.Zabetuj", "type JackpotManager.betInput 100", "wait 0.05", "JackpotManager.Zabetuj", "JackpotManager.Zabetuj");
         Assert.Equal(new[] { "ERROR! INPUT CORRECT NUMBER 1 - 500,000", "ERROR!", "-100" }, Game.Messages);
         Assert.True(game.WaitFor(() => jackpot.czekanieNaKolejnaRunde, 20));
         game.Run("JackpotManager.Zabetuj");
