@@ -7,9 +7,6 @@ namespace UnityEngine
     {
         internal bool awoken;
         internal bool started;
-
-        public bool enabled { get; set; } = true;
-        public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour

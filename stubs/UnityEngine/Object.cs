@@ -25,7 +25,7 @@ namespace UnityEngine
                 if (pair.Key is Component from && !(from is Transform))
                     CopyFields(from, (Component)pair.Value, map);
             }
-            Engine.Activated(clone);
+            Engine.Activated();
             return clone as T;
         }
 
@@ -122,7 +122,7 @@ namespace UnityEngine
             {
                 Engine.behaviours.Add(behaviour);
                 if (awake)
-                    Engine.Activated(this);
+                    Engine.Activated();
             }
             return component;
         }
