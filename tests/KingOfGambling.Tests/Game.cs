@@ -52,12 +52,19 @@ public sealed class Game : IDisposable
         return game;
     }
 
-    // The first run online: the sign-in gate, the nick, then loading to the end.
-    public Game SignIn(string nick)
+    // A first run: starts the game and gives the sign-in gate a nick; loading then goes on as far as it can.
+    public Game Register(string nick)
     {
         Start();
         Xunit.Assert.True(WaitFor(() => GameManager.i.setNickNameContainer.activeSelf, 3));
         Run("type GameManager.setNickNameInputField " + nick, "GameManager.ZarejestrujNaTenNick");
+        return this;
+    }
+
+    // The first run online, loaded to the end.
+    public Game SignIn(string nick)
+    {
+        Register(nick);
         Xunit.Assert.True(WaitFor(() => GameManager.i.loadingScreenMinal, 15));
         return this;
     }

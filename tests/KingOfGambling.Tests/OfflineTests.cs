@@ -290,10 +290,8 @@ public class OfflineTests
     [Fact]
     public void OfflinePlayIsRefusedOnTheFirstRunAndAllowedLater()
     {
-        using (var first = new Game().Start())
+        using (var first = new Game().Register("Tester"))
         {
-            Assert.True(first.WaitFor(() => GameManager.i.setNickNameContainer.activeSelf, 3));
-            first.Run("type GameManager.setNickNameInputField Tester", "GameManager.ZarejestrujNaTenNick");
             Assert.True(first.WaitFor(() => LoadingScript.i.NoInternetConnectionContainer.activeSelf, 3));
             first.Run("LoadingScript.PlayOffline");
             Assert.Equal(new[] { "FIRST RUN REQUIRE INTERNET CONNECTION!" }, Game.Messages);

@@ -48,21 +48,12 @@ public class OnlineTests
         Assert.Equal("Newbie", GameManager.i.nickGracza);
     }
 
-    // Starts the game and gives the sign-in gate a nick; loading then goes on as far as it can.
-    static Game Register(Game game, string nick)
-    {
-        game.Start();
-        Assert.True(game.WaitFor(() => GameManager.i.setNickNameContainer.activeSelf, 3));
-        game.Run("type GameManager.setNickNameInputField " + nick, "GameManager.ZarejestrujNaTenNick");
-        return game;
-    }
-
     [Fact]
     public void MaintenanceStopsLoadingUntilARefreshFindsItOver()
     {
         using var server = new GameServer();
         server[Data + "przerwa.txt"] = "tak\nPrzerwa techniczna\nMaintenance until 18:00\nWartung\n";
-        using var game = Register(new Game(server), "Newbie");
+        using var game = new Game(server).Register("Newbie");
         Assert.True(game.WaitFor(() => LoadingScript.i.przerwaTechnicznaObj.activeSelf, 5));
         Assert.Equal("Maintenance until 18:00", LoadingScript.i.infoText.text);
 
@@ -99,7 +90,7 @@ public class OnlineTests
     {
         using var server = new GameServer();
         server[Data + "version.txt"] = "1.0.036,http://games.example/king_of_gambling.apk\n";
-        using var game = Register(new Game(server), "Newbie");
+        using var game = new Game(server).Register("Newbie");
         Assert.True(game.WaitFor(() => LoadingScript.i.newVersionContainer.activeSelf, 8));
         game.Wait(1);
         Assert.False(GameManager.i.loadingScreenMinal);
@@ -107,7 +98,7 @@ public class OnlineTests
         Assert.Contains("OpenURL http://games.example/king_of_gambling.apk\n", game.Output.ToString());
         Assert.True(Engine.quitRequested);
 
-        Register(game, "Newbie");
+        game.Register("Newbie");
         Assert.False(Engine.quitRequested);
         Assert.True(game.WaitFor(() => LoadingScript.i.newVersionContainer.activeSelf, 8));
         game.Run("LoadingScript.WyjdzZGry");
