@@ -182,6 +182,11 @@ public class CoinflipManager : MonoBehaviour {
                 heldTimeOdlicznieDoKolejnejRundy = 15;               
                 heldTimeCzekanieNaKolejnaRunde = 5;
 
+                for (int i = 0; i < idBotowUzytych.Length; i++)
+                {
+                    idBotowUzytych[i] = 0;
+                }
+
                 for (int x = 0; x < obiektyBotow.Length; x++) {
                     Destroy(obiektyBotow[x].gameObject);
                 }

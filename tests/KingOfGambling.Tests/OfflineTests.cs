@@ -191,6 +191,28 @@ public class OfflineTests
     }
 
     [Fact]
+    public void JackpotAndCoinflipBotsOfTheLastRoundCanJoinTheNextOne()
+    {
+        using var game = Game.Returning(coins: 10);
+        var jackpot = Game.Find<JackpotManager>();
+        game.Run("GameManager.PrzejdzDoSekcji 7");
+        Assert.True(game.WaitFor(() => jackpot.czekanieNaKolejnaRunde, 30));
+        Assert.True(game.WaitFor(() => jackpot.odliczanieDoKolejnejRundy, 10));
+        game.Wait(5);
+        Assert.NotEmpty(jackpot.Gracze);
+        Assert.Equal(jackpot.Gracze.Count, jackpot.idBotowUzytych.Sum());
+
+        var coinflip = Game.Find<CoinflipManager>();
+        game.Run("GameManager.PrzejdzDoSekcji 11");
+        Assert.True(game.WaitFor(() => coinflip.czekanieNaKolejnaRunde, 30));
+        Assert.True(game.WaitFor(() => coinflip.odliczanieDoKolejnejRundy, 10));
+        game.Wait(5);
+        var bots = GameObject.FindGameObjectsWithTag("CoinflipBot");
+        Assert.NotEmpty(bots);
+        Assert.Equal(bots.Length, coinflip.idBotowUzytych.Sum());
+    }
+
+    [Fact]
     public void ProfileLevelUpRewardsAndShowsTheNewRank()
     {
         using var game = Game.Returning(coins: 1000, exp: 240);

@@ -184,6 +184,11 @@ public class JackpotManager : MonoBehaviour
 
                 heldTimeCzekanieNaKolejnaRunde = 5f;
 
+                for (int i = 0; i < idBotowUzytych.Length; i++)
+                {
+                    idBotowUzytych[i] = 0;
+                }
+
 
                 GameObject last = Instantiate(lastWinnerPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
