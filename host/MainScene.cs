@@ -201,7 +201,8 @@ public static class MainScene
         (roulette.maxBetsRedObj, roulette.maxBetsGreenObj, roulette.maxBetsGrayObj) = (totals[0].gameObject, totals[1].gameObject, totals[2].gameObject);
         (roulette.miejsceNaInformacjeZeBetujeNaRed, roulette.miejsceNaInformacjeZeBetujeNaGreen, roulette.miejsceNaInformacjeZeBetujeNaGray) = (betInfos[0], betInfos[1], betInfos[2]);
 
-        // The wheel: a strip of cells that runs between 1725 and -900 under a fixed pointer, a cell always under it.
+        // The wheel: a strip of cells that runs between 1725 and -900 under a fixed pointer, a cell always under it:
+        // the 15 numbers fill the run of 2625, and one cell more puts at -900 the number that stands at 1725.
         var wheel = Obj("Wheel", rouletteView);
         var pointer = Obj("Pointer", wheel);
         pointer.AddComponent<BoxCollider2D>().size = new Vector2(4, 100);
@@ -209,12 +210,12 @@ public static class MainScene
         roulette.panelZKratkami = Obj("Strip", wheel);
         roulette.panelZKratkami.transform.localPosition = new Vector2(1725, 0);
         var wheelOrder = new[] { 0, 1, 8, 2, 9, 3, 10, 4, 11, 5, 12, 6, 13, 7, 14 };
-        for (int n = 0; n <= 25; n++)
+        for (int n = 0; n <= 15; n++)
         {
             var cell = Add<Kratka>("Kratka" + n, roulette.panelZKratkami);
             cell.mojaLiczba = wheelOrder[n % wheelOrder.Length];
-            cell.transform.localPosition = new Vector2(-1725 + n * 105, 0);
-            cell.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(105, 100);
+            cell.transform.localPosition = new Vector2(-1725 + n * 175, 0);
+            cell.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(175, 100);
         }
 
         // Crash.

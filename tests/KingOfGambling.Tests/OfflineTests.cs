@@ -45,7 +45,7 @@ public class OfflineTests
         int number = RouletteManager.i.wylosowanaLiczbaTo;
         float pointer = Game.Find<Pointer>().transform.position.x;
         Assert.Contains(number, Engine.sceneObjects.Select(o => o.GetComponent<Kratka>())
-            .Where(k => k != null && Math.Abs(k.transform.position.x - pointer) < 54.5f).Select(k => k.mojaLiczba));
+            .Where(k => k != null && Math.Abs(k.transform.position.x - pointer) < 89.5f).Select(k => k.mojaLiczba));
         Assert.Equal(number >= 1 && number <= 7 ? 1100 : 900, GameManager.i.coinsy);
         Assert.Equal("Rolled number is " + number, RouletteManager.i.textTimera.text);
         var rolled = RouletteManager.i.miejsceNaZrespieniePoprzedniejWylosowanejLiczby.transform.Find("RolledNumber(Clone)");
