@@ -82,7 +82,7 @@ public static class MainScene
             Add<Text>("Text", Obj("Rank" + n, rowRanks));
 
         // GameManager and the sections it switches.
-        game.avatary = avatars;
+        game.avatary = Enumerable.Range(0, AvatarCount).Select(n => new Sprite { name = "BotAvatar" + n }).ToArray();
         game.nazwyBotow = botNames;
         game.bazaGraczyLadujDo = 10;
         game.kolorGracza = white;

@@ -89,7 +89,7 @@ public class CoinflipManager : MonoBehaviour {
             heldTimeOdlicznieDoKolejnejRundy -= Time.deltaTime;
             if (!wylosowanoWygranego) {
 
-                int x = UnityEngine.Random.Range(1, 6);
+                int x = UnityEngine.Random.Range(1, 7);
 
                 if (x >= 1 && x <= 3) {
                     idWygranego = 1;
@@ -103,7 +103,7 @@ public class CoinflipManager : MonoBehaviour {
                         GameManager.i.coinflipHeader.transform.Find("Sliding Area").transform.Find("Handle").transform.Find("Text").GetComponent<Text>().text = "COINFLIP";                       
                     }
                 }
-                if (x >= 3 && x <= 6)
+                if (x >= 4 && x <= 6)
                 {
                     idWygranego = 2;
                     winAvatar.transform.GetComponent<Image>().sprite = TtSprite;

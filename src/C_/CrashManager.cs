@@ -459,7 +459,7 @@ public class CrashManager : MonoBehaviour
         {
             heldTimeOdliczanieDoKolejnejRundy -= Time.deltaTime;
 
-            if (betAmountField.text != string.Empty)
+            if (!graczZabetowal && betAmountField.text != string.Empty)
             {
                 int wpisanyBet;
                 if (int.TryParse(betAmountField.text, out wpisanyBet))

@@ -75,7 +75,7 @@ public class PanelAdm : MonoBehaviour
     public IEnumerator ZaladujOstatniBackupBazyDanychIE ()
     {
         //Niech sprawdzi czy jestem admin
-        if (ProfilManager.i.RangaGracza != "Player")
+        if (ProfilManager.i.RangaGracza == "Admin")
         {
             var w1 = new WWW("http://games.example/baza_danych/king_of_gambling/zaladujOstatniBackupBazyDanych.php");
             yield return w1;

@@ -19,6 +19,7 @@ public sealed class Game : IDisposable
 {
     public readonly string SaveFolder = Directory.CreateTempSubdirectory("kog-save").FullName;
     public readonly StringWriter Output = new StringWriter();
+    public readonly StringWriter Errors = new StringWriter();
 
     public Game(GameServer server = null)
     {
@@ -27,6 +28,7 @@ public sealed class Game : IDisposable
         HttpClient.DefaultProxy = proxy;
         WebRequest.DefaultWebProxy = proxy;
         Console.SetOut(Output);
+        Console.SetError(Errors);
     }
 
     public string SaveFile => Path.Combine(SaveFolder, "KingOfGambling", "save.evl");
@@ -149,6 +151,12 @@ public sealed class GameServer : IDisposable
             }
         }
         return false;
+    }
+
+    public int Count(string request)
+    {
+        lock (requests)
+            return requests.Count(r => r.StartsWith(request));
     }
 
     public static int FreePort()

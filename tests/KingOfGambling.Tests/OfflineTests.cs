@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The jobs that run without the server: a device without internet, as the host runs mainScene.
+// The jobs that run without the server: a device without internet (or behind a page that is not the internet), as the host runs mainScene.
 public class OfflineTests
 {
     [Fact]
@@ -86,7 +86,7 @@ public class OfflineTests
     public void CrashCashOutPaysBetTimesMultiplierAndCheatsShowTheCrashPoint()
     {
         using var game = Game.Returning(coins: 10000);
-        game.Run("GameManager.PrzejdzDoSekcji 5", "type CrashManager.betAmountField 1000", "wait 0.05", "CrashManager.Zabetuj", "PanelAdm.Cheaty");
+        game.Run("GameManager.PrzejdzDoSekcji 5", "type CrashManager.betAmountField 1000", "wait 0.05", "CrashManager.Zabetuj", "PanelAdm.Cheaty", "type CrashManager.betAmountField 5000");
         Assert.Equal(9000, GameManager.i.coinsy);
         var crash = CrashManager.i;
         game.Wait(0.05f);
@@ -138,6 +138,17 @@ public class OfflineTests
         Assert.True(game.WaitFor(() => coinflip.odliczanieDoKolejnejRundy, 10));
         Assert.Equal(coinflip.idWygranego == 1 ? 1100 : 900, GameManager.i.coinsy);
         Assert.Equal(coinflip.idWygranego == 1 ? 25f : 5f, ProfilManager.i.exp);
+
+        // Each side wins half of the draws: 3000 rounds' draws, each made again in the countdown's frame.
+        int ct = 0;
+        for (int n = 0; n < 3000; n++)
+        {
+            coinflip.wylosowanoWygranego = false;
+            coinflip.heldTimeOdlicznieDoKolejnejRundy = 15;
+            Engine.Frame(Program.FrameTime);
+            ct += coinflip.idWygranego == 1 ? 1 : 0;
+        }
+        Assert.InRange(ct, 1350, 1650);
     }
 
     [Fact]
@@ -176,6 +187,28 @@ public class OfflineTests
         var last = jackpot.miejsceNaRespienieZwyciezcow.transform.Find("LastWinner(Clone)");
         Assert.Equal(winner.nick, last.Find("Nick").GetComponent<Text>().text);
         Assert.Equal("GC: " + winner.iloscGc.ToString("N0"), last.Find("Gc").GetComponent<Text>().text);
+    }
+
+    [Fact]
+    public void JackpotWinnerShowsTheirOwnAvatarAndARoundWithoutADrawPaysNoOne()
+    {
+        using var game = Game.Returning(coins: 1000);
+        var jackpot = Game.Find<JackpotManager>();
+        game.Run("GameManager.PrzejdzDoSekcji 7", "type JackpotManager.betInput 100", "wait 0.05", "JackpotManager.Zabetuj");
+        jackpot.Gracze.RemoveAll(g => g.nick != "Tester");
+        Array.Fill(jackpot.idBotowUzytych, 1);
+        Assert.True(game.WaitFor(() => jackpot.czekanieNaKolejnaRunde, 20));
+        Assert.Equal("Tester", jackpot.ostatniZwyciezcaNick);
+        Assert.Equal("Avatar47", jackpot.winnerContainer.transform.Find("Tlo/WinnerAvatar").GetComponent<Image>().sprite.name);
+        Assert.True(game.WaitFor(() => jackpot.odliczanieDoKolejnejRundy, 10));
+        int coins = GameManager.i.coinsy;
+
+        jackpot.dropChance = -1;
+        game.Run("JackpotManager.Zabetuj");
+        Assert.True(game.WaitFor(() => jackpot.czekanieNaKolejnaRunde, 20));
+        Assert.True(game.WaitFor(() => jackpot.odliczanieDoKolejnejRundy, 10));
+        Assert.Equal(coins - 100, GameManager.i.coinsy);
+        Assert.Single(jackpot.miejsceNaRespienieZwyciezcow.transform.Cast<Transform>());
     }
 
     [Fact]
@@ -319,6 +352,16 @@ public class OfflineTests
             Assert.Equal(new[] { "FIRST RUN REQUIRE INTERNET CONNECTION!" }, Game.Messages);
             first.Wait(3);
             Assert.False(GameManager.i.loadingScreenMinal);
+            Assert.Equal(31f, LoadingScript.i.LoadingInt);
+        }
+        using (var server = new GameServer())
+        {
+            server["google.com/index.html"] = "<html><body>Sign in to the hotspot</body></html>";
+            using var portal = new Game(server).Register("Tester");
+            Assert.True(portal.WaitFor(() => LoadingScript.i.NoInternetConnectionContainer.activeSelf, 3));
+            portal.Wait(1);
+            Assert.True(server.Received("GET google.com/"));
+            Assert.Equal(1, server.Count("GET google.com/"));
         }
 
         using var game = Game.Returning(coins: 10);

@@ -52,8 +52,10 @@ public class OnlineTests
     public void MaintenanceStopsLoadingUntilARefreshFindsItOver()
     {
         using var server = new GameServer();
-        server[Data + "przerwa.txt"] = "tak\nPrzerwa techniczna\nMaintenance until 18:00\nWartung\n";
+        server[Data + "przerwa.txt"] = "";
         using var game = new Game(server).Register("Newbie");
+        Assert.True(game.WaitFor(() => LoadingScript.i.LoadingInt == 51f, 5));
+        server[Data + "przerwa.txt"] = "tak\nPrzerwa techniczna\nMaintenance until 18:00\nWartung\n";
         Assert.True(game.WaitFor(() => LoadingScript.i.przerwaTechnicznaObj.activeSelf, 5));
         Assert.Equal("Maintenance until 18:00", LoadingScript.i.infoText.text);
 
@@ -188,6 +190,8 @@ public class OnlineTests
     public void GiftForTheNickAddsItsCoinsAndExpWhenClosed()
     {
         using var server = new GameServer();
+        using (var other = new Game(server).SignIn("Luck"))
+            Assert.False(GameManager.i.giftContainer.activeSelf);
         using var game = new Game(server).SignIn("Lucky");
         Assert.True(GameManager.i.giftContainer.activeSelf);
         Assert.Equal("+500 GC\n+120 EXP", GameManager.i.giftRewardText.text);
@@ -214,15 +218,16 @@ public class OnlineTests
             Assert.Equal("Moderator", ProfilManager.i.RangaGracza);
             Assert.Equal("Hello ModMarek, your rank: Moderator!", GameManager.i.ProfileHeader.GetComponent<Text>().text);
             moderator.Run("GameManager.PrzejdzDoSekcji 8", "PanelAdm.ZaladujOstatniBackupBazyDanych");
-            Assert.True(server.Received("GET games.example/baza_danych/king_of_gambling/zaladujOstatniBackupBazyDanych.php"));
+            Assert.Equal(new[] { "ZA NISKA RANGA WYMAGANY ADMIN!" }, Game.Messages);
         }
         using var admin = new Game(server).SignIn("Admin");
         Assert.Equal("Admin", ProfilManager.i.RangaGracza);
         Assert.True(GameManager.i.przyciskDostepuDoCentrumDowodzenia.activeSelf);
-        admin.Run("GameManager.PrzejdzDoSekcji 8", "PanelAdm.StworzBackupBazyDanych", "PanelAdm.PokazDawanieHajsuGraczowi",
+        admin.Run("GameManager.PrzejdzDoSekcji 8", "PanelAdm.StworzBackupBazyDanych", "PanelAdm.ZaladujOstatniBackupBazyDanych", "PanelAdm.PokazDawanieHajsuGraczowi",
             "type PanelAdm.inputNickGraczaKtoremuChceDacHajs Kacper", "type PanelAdm.inputGcGraczaKtoremuChceDacHajs 100",
             "type PanelAdm.inputEXPGraczaKtoremuChceDacHajs 5", "PanelAdm.DodajHajsDanemuGraczowi", "wait 0.05");
         Assert.True(server.Received("GET games.example/baza_danych/king_of_gambling/stworzBackup.php?omin=tak"));
+        Assert.True(server.Received("GET games.example/baza_danych/king_of_gambling/zaladujOstatniBackupBazyDanych.php"));
         Assert.True(server.Received("GET games.example/baza_danych/king_of_gambling/dodajHajsGraczowi.php?nick=Kacper&gc=100&exp=5"));
         Assert.False(PanelAdm.i.giveMoneyContainer.activeSelf);
         Assert.Equal("", PanelAdm.i.inputNickGraczaKtoremuChceDacHajs.text);
@@ -260,5 +265,11 @@ public class OnlineTests
         Assert.Equal(new[] { "Husaria", "Smoki", "12", "57", "34", "29", "125000", "98000", "24.12.2026 20:00", "1.85" },
             new[] { match.Team1Nazwa, match.Team2Nazwa, match.Team1IdAvataru, match.Team2IdAvataru, match.Team1Enteries,
                 match.Team2Enteries, match.Team1Gc, match.Team2Gc, match.Data, match.Mnoznik });
+
+        server[Data + "gifty.txt"] = "Orly\nWilki\n";
+        match.StartCoroutine(match.SprawdzDaneMatchu());
+        game.Wait(0.05f);
+        Assert.Equal("Husaria", match.Team1Nazwa);
+        Assert.DoesNotContain("Exception", game.Errors.ToString());
     }
 }

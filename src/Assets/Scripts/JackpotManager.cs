@@ -190,28 +190,31 @@ public class JackpotManager : MonoBehaviour
                 }
 
 
-                GameObject last = Instantiate(lastWinnerPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
+                if (ostatniZwyciezcaNick != string.Empty)
+                {
+                    GameObject last = Instantiate(lastWinnerPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
-                if (ostatniZwyciezcaNick != GameManager.i.nickGracza)
-                {
-                    last.transform.Find("Avatar").GetComponent<Image>().sprite = GameManager.i.avatary[ostatniZwyciezcaIdAvataru];
-                }
-                else
-                {
-                    last.transform.Find("Avatar").GetComponent<Image>().sprite = ProfilManager.i.avataryDlaGracza[ProfilManager.i.idWybranegoAvataru];
-                }
+                    if (ostatniZwyciezcaNick != GameManager.i.nickGracza)
+                    {
+                        last.transform.Find("Avatar").GetComponent<Image>().sprite = GameManager.i.avatary[ostatniZwyciezcaIdAvataru];
+                    }
+                    else
+                    {
+                        last.transform.Find("Avatar").GetComponent<Image>().sprite = ProfilManager.i.avataryDlaGracza[ProfilManager.i.idWybranegoAvataru];
+                    }
 
 
                
-                last.transform.Find("Nick").GetComponent<Text>().text = ostatniZwyciezcaNick;
-                last.transform.Find("Gc").GetComponent<Text>().text = "GC: " + ostatniZwyciezcaIloscGc.ToString("N0");
-                last.transform.Find("Chance").GetComponent<Text>().text = "(" + ostatniZwyciezcaSzansa.ToString("N2") + "%)";
+                    last.transform.Find("Nick").GetComponent<Text>().text = ostatniZwyciezcaNick;
+                    last.transform.Find("Gc").GetComponent<Text>().text = "GC: " + ostatniZwyciezcaIloscGc.ToString("N0");
+                    last.transform.Find("Chance").GetComponent<Text>().text = "(" + ostatniZwyciezcaSzansa.ToString("N2") + "%)";
 
-                last.transform.parent = miejsceNaRespienieZwyciezcow.transform;
+                    last.transform.parent = miejsceNaRespienieZwyciezcow.transform;
 
-                last.transform.localScale = new Vector2(1, 1);
+                    last.transform.localScale = new Vector2(1, 1);
 
-                last.transform.SetSiblingIndex(0);
+                    last.transform.SetSiblingIndex(0);
+                }
 
                 Gracze.Clear();
 
@@ -438,6 +441,7 @@ public class JackpotManager : MonoBehaviour
     public void WylosujWygranego()
     {
         int szansa = Random.Range(0, 101);
+        ostatniZwyciezcaNick = string.Empty;
 
 
         if (szansa <= dropChance)
@@ -464,7 +468,7 @@ public class JackpotManager : MonoBehaviour
 
                         winnerContainer.SetActive(true);
 
-                        winnerContainer.transform.Find("Tlo").transform.Find("WinnerAvatar").GetComponent<Image>().sprite = GameManager.i.avatary[Gracze[i].idAvataru];
+                        winnerContainer.transform.Find("Tlo").transform.Find("WinnerAvatar").GetComponent<Image>().sprite = Gracze[i].nick != GameManager.i.nickGracza ? GameManager.i.avatary[Gracze[i].idAvataru] : ProfilManager.i.avataryDlaGracza[Gracze[i].idAvataru];
                         winnerContainer.transform.Find("Tlo").transform.Find("WinnerNick").GetComponent<Text>().text = Gracze[i].nick;
                         winnerContainer.transform.Find("Tlo").transform.Find("WinnerChance").GetComponent<Text>().text = "GC: " + Gracze[i].iloscGc.ToString("N0") + " (" + Gracze[i].szansa.ToString("N2") + "%)";
 

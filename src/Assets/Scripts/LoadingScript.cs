@@ -128,6 +128,7 @@ public class LoadingScript : MonoBehaviour {
         {
 
             ladujDalej = false;
+            LoadingInt = 31f;
             string html = GetHtmlFromUri("http://google.com"); 
          
             if (html == ""){
@@ -138,6 +139,8 @@ public class LoadingScript : MonoBehaviour {
                 if (html.Contains("schema.org/WebPage")){
                     //WITH INTERNET CONNECTION
                     ladujDalej = true;
+                }else{
+                    NoInternetConnectionContainer.SetActive(true);
                 }
             }
 
@@ -262,7 +265,7 @@ public class LoadingScript : MonoBehaviour {
             if(playingOffline == false)
             {
                 this.StartCoroutine(WejdzNaEvraBex());
-                this.StartCoroutine(ProfilManager.i.SprawdzGifty());
+                ProfilManager.i.StartCoroutine(ProfilManager.i.SprawdzGifty());
 
             }
 
@@ -362,7 +365,7 @@ public class LoadingScript : MonoBehaviour {
                     }
 
 
-                    this.StartCoroutine(ProfilManager.i.DodajOnline());
+                    ProfilManager.i.StartCoroutine(ProfilManager.i.DodajOnline());
 
 
                     RouletteManager.i.BotsMaxBetRed = 0;
@@ -611,6 +614,8 @@ public class LoadingScript : MonoBehaviour {
                 yield return w;
                 ZawartoscPliku = w.text;
                 pobraneDane = ZawartoscPliku.Split(new string[] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                this.StartCoroutine(ZaktualizujPrzerweTechniczna());
+                yield break;
 
             }
 

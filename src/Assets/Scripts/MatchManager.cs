@@ -43,6 +43,7 @@ public class MatchManager : MonoBehaviour
         yield return w;
         string ZawartoscPliku = w.text;
         daneAktualnegoMeczu = ZawartoscPliku.Split(new string[] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+        if (daneAktualnegoMeczu.Length < 10) yield break;
         Team1Nazwa = daneAktualnegoMeczu[0];
         Team2Nazwa = daneAktualnegoMeczu[1];
         Team1IdAvataru = daneAktualnegoMeczu[2]; 

@@ -1025,7 +1025,7 @@ public class ProfilManager : MonoBehaviour
         }, StringSplitOptions.RemoveEmptyEntries);
         for (int j = 0; j < this.gifty.Length; j++)
         {
-            if (this.gifty[j].StartsWith(GameManager.i.nickGracza))
+            if (this.gifty[j].StartsWith(GameManager.i.nickGracza + ","))
             {
                 string[] array = this.gifty[j].Split(new char[]
                 {
