@@ -144,15 +144,13 @@ public sealed class GameServer : IDisposable
     {
         for (var deadline = DateTime.Now.AddSeconds(5); DateTime.Now < deadline; Thread.Sleep(20))
         {
-            lock (requests)
-            {
-                if (requests.Any(r => r.StartsWith(request)))
-                    return true;
-            }
+            if (Count(request) > 0)
+                return true;
         }
         return false;
     }
 
+    // How many request lines the server has printed so far that start so.
     public int Count(string request)
     {
         lock (requests)
