@@ -270,7 +270,7 @@ public class GameManager : MonoBehaviour {
 				StartCoroutine(ProfilManager.i.ZaladujListeZarejestrowanychGraczy());
 			}
 		} else {
-			GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+			GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 			informacja1.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
 			informacja1.transform.localPosition = new Vector2(0, 0);
 			informacja1.transform.localScale = new Vector2(1, 1);
@@ -286,7 +286,7 @@ public class GameManager : MonoBehaviour {
 			if(wartosci[0] == nickDoRejestracji && wartosci[1] != ProfilManager.i.idKompa) {
 
 				//Inicjalizacja informacji.
-				GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+				GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 				informacja1.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
 				informacja1.transform.localPosition = new Vector2(0, 0);
 				informacja1.transform.localScale = new Vector2(1, 1);
@@ -326,7 +326,7 @@ public class GameManager : MonoBehaviour {
 			int graczMaxExp = int.Parse(dane[6]);
 
 			if(!danyGraczJuzJestDodany(dane[0])) {
-				GameObject gracz = Instantiate(playersPlayerPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+				GameObject gracz = Instantiate(playersPlayerPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 				gracz.transform.parent = miejsceNaZrespienieObiektuGracza.transform;
 				gracz.transform.localPosition = new Vector2(0, 0);
 				gracz.transform.localScale = new Vector2(1, 1);
@@ -768,7 +768,7 @@ public class GameManager : MonoBehaviour {
 				}
 			} else {  //RESPIENIE GRACZA JAK JUŻ JEST.
 				Destroy(graczDoUsuniecia.gameObject);
-				GameObject gracz = Instantiate(playersPlayerPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+				GameObject gracz = Instantiate(playersPlayerPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 				gracz.transform.parent = miejsceNaZrespienieObiektuGracza.transform;
 				gracz.transform.localPosition = new Vector2(0, 0);
 				gracz.transform.localScale = new Vector2(1, 1);
@@ -1267,7 +1267,7 @@ public class GameManager : MonoBehaviour {
 				heldTimeOdswierzaniaBazyDanych = 30;
 			} else {
 				//Inicjalizacja informacji.
-				GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+				GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 				informacja1.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
 				informacja1.transform.localPosition = new Vector2(0, 0);
 				informacja1.transform.localScale = new Vector2(1, 1);
@@ -1297,7 +1297,7 @@ public class GameManager : MonoBehaviour {
 			FreeCoinsWebPageButton.SetActive(false);
 		} else {
 			//Inicjalizacja informacji.
-			GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+			GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 			informacja1.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
 			informacja1.transform.localPosition = new Vector2(0, 0);
 			informacja1.transform.localScale = new Vector2(1, 1);
@@ -1524,7 +1524,7 @@ public class GameManager : MonoBehaviour {
 			}
 		} else if(idSekcji == 4) {
 			//Inicjalizacja informacji.
-			GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+			GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 			informacja1.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
 			informacja1.transform.localPosition = new Vector2(0, 0);
 			informacja1.transform.localScale = new Vector2(1, 1);
@@ -1639,7 +1639,7 @@ public class GameManager : MonoBehaviour {
 			}
 		} else if(idSekcji == 6) {
 			//Inicjalizacja informacji.
-			GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+			GameObject informacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 			informacja1.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
 			informacja1.transform.localPosition = new Vector2(0, 0);
 			informacja1.transform.localScale = new Vector2(1, 1);

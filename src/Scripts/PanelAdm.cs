@@ -58,7 +58,7 @@ public class PanelAdm : MonoBehaviour
         {
 
 
-            GameObject informacje = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject informacje = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
             informacje.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
             informacje.transform.localPosition = new Vector2(0, 0);
             informacje.transform.localScale = new Vector2(1, 1);
@@ -88,7 +88,7 @@ public class PanelAdm : MonoBehaviour
         {
 
 
-            GameObject informacje = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject informacje = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
             informacje.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
             informacje.transform.localPosition = new Vector2(0, 0);
             informacje.transform.localScale = new Vector2(1, 1);
@@ -143,7 +143,7 @@ public class PanelAdm : MonoBehaviour
         {
 
 
-            GameObject informacje = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject informacje = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
             informacje.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
             informacje.transform.localPosition = new Vector2(0, 0);
             informacje.transform.localScale = new Vector2(1, 1);
@@ -168,7 +168,7 @@ public class PanelAdm : MonoBehaviour
 
         else
         {
-            GameObject informacje = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject informacje = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
             informacje.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
             informacje.transform.localPosition = new Vector2(0, 0);
             informacje.transform.localScale = new Vector2(1, 1);

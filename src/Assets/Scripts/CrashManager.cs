@@ -406,7 +406,7 @@ public class CrashManager : MonoBehaviour
             betText.text = "WAIT FOR NEXT ROUND...";
             if (zrespionoOstatniCrash == false)
             {
-                GameObject ostatniCrash = Instantiate(prefabOstatniegoCrasha, new Vector3(0f, 0f, transform.position.z), transform.localRotation) as GameObject;
+                GameObject ostatniCrash = Instantiate(prefabOstatniegoCrasha, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
                 ostatniCrash.transform.parent = miejsceNaOstatnieCrashe.transform;
                 ostatniCrash.transform.localPosition = new Vector2(0f, 0f);
                 ostatniCrash.transform.localScale = new Vector2(1f, 1f);
@@ -513,7 +513,7 @@ public class CrashManager : MonoBehaviour
 
                 if (idBotowUzytych[randIdBota] == 0)
                 {
-                    GameObject newBot = Instantiate(botPrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation) as GameObject;
+                    GameObject newBot = Instantiate(botPrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
                     newBot.transform.Find("Nick").GetComponent<Text>().text = GameManager.i.nazwyBotow[randIdBota];
                     newBot.transform.Find("Bet").GetComponent<Text>().text = "GC: " + betIloscGotowki.ToString("N0");
                     newBot.transform.Find("Avatar").GetComponent<Image>().sprite = GameManager.i.avatary[randIdBota];
@@ -547,7 +547,7 @@ public class CrashManager : MonoBehaviour
                         {
                             GameManager.i.coinsy = GameManager.i.coinsy - betAmount;
 
-                            GameObject newAdditioni = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation) as GameObject;
+                            GameObject newAdditioni = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
                             newAdditioni.transform.parent = miejsceNaInformacjeOZmianieIlosciCoinsow.transform;
                             newAdditioni.transform.localPosition = new Vector2(0f, 0f);
                             newAdditioni.transform.localScale = new Vector2(1f, 1f);
@@ -555,7 +555,7 @@ public class CrashManager : MonoBehaviour
 
                             ProfilManager.i.exp += 5f;
 
-                            GameObject newBot = Instantiate(botPrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation) as GameObject;
+                            GameObject newBot = Instantiate(botPrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
                             newBot.transform.Find("Nick").GetComponent<Text>().text = GameManager.i.nickGracza;
                             newBot.transform.Find("Bet").GetComponent<Text>().text = "GC: " + betAmount.ToString("N0");
                             newBot.transform.Find("Avatar").GetComponent<Image>().sprite = ProfilManager.i.avataryDlaGracza[ProfilManager.i.idWybranegoAvataru];
@@ -571,7 +571,7 @@ public class CrashManager : MonoBehaviour
                         }
                         else
                         {
-                            GameObject newError = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation) as GameObject;
+                            GameObject newError = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
                             newError.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
                             newError.transform.localPosition = new Vector2(0f, 0f);
                             newError.transform.localScale = new Vector2(1f, 1f);
@@ -580,7 +580,7 @@ public class CrashManager : MonoBehaviour
                     }
                     else
                     {
-                        GameObject newError = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation) as GameObject;
+                        GameObject newError = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
                         newError.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
                         newError.transform.localPosition = new Vector2(0f, 0f);
                         newError.transform.localScale = new Vector2(1f, 1f);
@@ -589,7 +589,7 @@ public class CrashManager : MonoBehaviour
                 }
                 else
                 {
-                    GameObject newError = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation) as GameObject;
+                    GameObject newError = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
                     newError.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
                     newError.transform.localPosition = new Vector2(0f, 0f);
                     newError.transform.localScale = new Vector2(1f, 1f);
@@ -610,7 +610,7 @@ public class CrashManager : MonoBehaviour
                             float liczbaGraczaZDostatnimMnoznikiem = betAmount * mnoznik;
                             int intLiczbaGraczaZDostatnimMnoznikiem = (int)liczbaGraczaZDostatnimMnoznikiem;
 
-                            GameObject newAdditioni = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation) as GameObject;
+                            GameObject newAdditioni = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
                             newAdditioni.transform.parent = miejsceNaInformacjeOZmianieIlosciCoinsow.transform;
                             newAdditioni.transform.localPosition = new Vector2(0f, 0f);
                             newAdditioni.transform.localScale = new Vector2(1f, 1f);
@@ -626,7 +626,7 @@ public class CrashManager : MonoBehaviour
                     }
                     else
                     {
-                        GameObject newError = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation) as GameObject;
+                        GameObject newError = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
                         newError.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
                         newError.transform.localPosition = new Vector2(0f, 0f);
                         newError.transform.localScale = new Vector2(1f, 1f);
@@ -636,7 +636,7 @@ public class CrashManager : MonoBehaviour
             }
             else
             {
-                GameObject newError = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation) as GameObject;
+                GameObject newError = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
                 newError.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
                 newError.transform.localPosition = new Vector2(0f, 0f);
                 newError.transform.localScale = new Vector2(1f, 1f);

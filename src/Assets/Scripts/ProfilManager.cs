@@ -1002,7 +1002,7 @@ public class ProfilManager : MonoBehaviour
             }
             else
             {
-                GameObject info = (GameObject)Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, this.transform.position.z), this.transform.localRotation);
+                GameObject info = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0, 0, this.transform.position.z), this.transform.localRotation);
                 info.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
                 info.transform.localPosition = new Vector2(0f, 0f);
                 info.transform.localScale = new Vector2(1f, 1f);
@@ -1069,7 +1069,7 @@ public class ProfilManager : MonoBehaviour
             }
             else
             {
-                GameObject zrespionaInformacja = (GameObject)UnityEngine.Object.Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, this.transform.position.z), this.transform.localRotation);
+                GameObject zrespionaInformacja = UnityEngine.Object.Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, this.transform.position.z), this.transform.localRotation);
                 zrespionaInformacja.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
                 zrespionaInformacja.transform.localPosition = new Vector2(0f, 0f);
                 zrespionaInformacja.transform.localScale = new Vector2(1f, 1f);
@@ -1105,7 +1105,7 @@ public class ProfilManager : MonoBehaviour
             if (output == "nie mozna")
             {
                 reportText.text = "Report problem with database\n50 reports = automatic load last backup!";
-                GameObject zrespionaInformacja1 = (GameObject)Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, this.transform.position.z), this.transform.localRotation);
+                GameObject zrespionaInformacja1 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, this.transform.position.z), this.transform.localRotation);
                 zrespionaInformacja1.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
                 zrespionaInformacja1.transform.localPosition = new Vector2(0f, 0f);
                 zrespionaInformacja1.transform.localScale = new Vector2(1f, 1f);
@@ -1114,7 +1114,7 @@ public class ProfilManager : MonoBehaviour
             }
             if (output == "dodano")
             {
-                GameObject zrespionaInformacja2 = (GameObject)Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, this.transform.position.z), this.transform.localRotation);
+                GameObject zrespionaInformacja2 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, this.transform.position.z), this.transform.localRotation);
                 zrespionaInformacja2.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
                 zrespionaInformacja2.transform.localPosition = new Vector2(0f, 0f);
                 zrespionaInformacja2.transform.localScale = new Vector2(1f, 1f);
@@ -1124,7 +1124,7 @@ public class ProfilManager : MonoBehaviour
             }
             if (output == "resetuje")
             {
-                GameObject zrespionaInformacja3 = (GameObject)Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, this.transform.position.z), this.transform.localRotation);
+                GameObject zrespionaInformacja3 = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, this.transform.position.z), this.transform.localRotation);
                 zrespionaInformacja3.transform.parent = RouletteManager.i.miejsceNaErrory.transform;
                 zrespionaInformacja3.transform.localPosition = new Vector2(0f, 0f);
                 zrespionaInformacja3.transform.localScale = new Vector2(1f, 1f);

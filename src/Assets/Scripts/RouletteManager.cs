@@ -179,7 +179,7 @@ public class RouletteManager : MonoBehaviour
 
                 if (idBotowUzytych[idNicka] == 0)
                 {
-                    GameObject go = UnityEngine.Object.Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                    GameObject go = UnityEngine.Object.Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                     go.transform.Find("Nick").GetComponent<Text>().text = GameManager.i.nazwyBotow[idNicka];
                     go.transform.Find("Bet").GetComponent<Text>().text = "GC: " + ileSypnal.ToString("N0");
@@ -376,7 +376,7 @@ public class RouletteManager : MonoBehaviour
 
                 heldTimeOdstepPomiedzyOdliczaniemDoKolejnegoLosowania = 3.0f;
 
-                GameObject go = Instantiate(poprzedniaWylosowanaLiczbaPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                GameObject go = Instantiate(poprzedniaWylosowanaLiczbaPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                 go.transform.parent = miejsceNaZrespieniePoprzedniejWylosowanejLiczby.transform;
                 go.transform.localPosition = new Vector2(0, 0);
@@ -513,7 +513,7 @@ public class RouletteManager : MonoBehaviour
         {
             iloscKoinowKtoreObstawiam += ilosc;
 
-            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
             go.transform.parent = miejsceNaInformacjeOBetAmount.transform;
             go.transform.localPosition = new Vector2(0, 0);
@@ -522,7 +522,7 @@ public class RouletteManager : MonoBehaviour
         }
         else
         {
-            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
             go.transform.parent = miejsceNaErrory.transform;
             go.transform.localPosition = new Vector2(0, 0);
@@ -533,7 +533,7 @@ public class RouletteManager : MonoBehaviour
 
     public void ClearBetAmount()
     {
-        GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+        GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
         go.transform.parent = miejsceNaInformacjeOBetAmount.transform;
         go.transform.localPosition = new Vector2(0, 0);
@@ -549,7 +549,7 @@ public class RouletteManager : MonoBehaviour
         {
             int liczbaKtoraMamJeszcze = GameManager.i.coinsy - iloscKoinowKtoreObstawiam;
 
-            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
             go.transform.parent = miejsceNaInformacjeOBetAmount.transform;
             go.transform.localPosition = new Vector2(0, 0);
@@ -569,7 +569,7 @@ public class RouletteManager : MonoBehaviour
         }
         else
         {
-            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
             go.transform.parent = miejsceNaErrory.transform;
             go.transform.localPosition = new Vector2(0, 0);
@@ -584,7 +584,7 @@ public class RouletteManager : MonoBehaviour
         {
             int polowaNaPlus = iloscKoinowKtoreObstawiam / 2;
 
-            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
             go.transform.parent = miejsceNaInformacjeOBetAmount.transform;
             go.transform.localPosition = new Vector2(0, 0);
@@ -595,7 +595,7 @@ public class RouletteManager : MonoBehaviour
         }
         else
         {
-            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
             go.transform.parent = miejsceNaErrory.transform;
             go.transform.localPosition = new Vector2(0, 0);
@@ -608,7 +608,7 @@ public class RouletteManager : MonoBehaviour
     {
         if (GameManager.i.coinsy > 0)
         {
-            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
             go.transform.parent = miejsceNaInformacjeOBetAmount.transform;
             go.transform.localPosition = new Vector2(0, 0);
@@ -619,7 +619,7 @@ public class RouletteManager : MonoBehaviour
         }
         else
         {
-            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
             go.transform.parent = miejsceNaErrory.transform;
             go.transform.localPosition = new Vector2(0, 0);
@@ -648,14 +648,14 @@ public class RouletteManager : MonoBehaviour
                             GraczZabetowalTyleCoinsowNaGreen = 0;
                             GraczZabetowalTyleCoinsowNaGray = 0;
 
-                            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                             go.transform.parent = miejsceNaInformacjeZeBetujeNaRed.transform;
                             go.transform.localPosition = new Vector2(0, 0);
                             go.transform.localScale = new Vector2(1, 1);
                             go.transform.GetComponent<InformationScript>().mojTekst = "+" + iloscKoinowKtoreObstawiam.ToString("N0");
 
-                            GameObject go2 = Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                            GameObject go2 = Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                             go2.transform.Find("Nick").GetComponent<Text>().text = GameManager.i.nickGracza;
                             go2.transform.Find("Bet").GetComponent<Text>().text = "GC: " + iloscKoinowKtoreObstawiam;
@@ -675,14 +675,14 @@ public class RouletteManager : MonoBehaviour
                             GraczZabetowalTyleCoinsowNaGreen = iloscKoinowKtoreObstawiam;
                             GraczZabetowalTyleCoinsowNaGray = 0;
 
-                            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                             go.transform.parent = miejsceNaInformacjeZeBetujeNaGreen.transform;
                             go.transform.localPosition = new Vector2(0, 0);
                             go.transform.localScale = new Vector2(1, 1);
                             go.transform.GetComponent<InformationScript>().mojTekst = "+" + iloscKoinowKtoreObstawiam.ToString("N0");
 
-                            GameObject go2 = Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                            GameObject go2 = Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                             go2.transform.Find("Nick").GetComponent<Text>().text = GameManager.i.nickGracza;
                             go2.transform.Find("Bet").GetComponent<Text>().text = "GC: " + iloscKoinowKtoreObstawiam;
@@ -701,14 +701,14 @@ public class RouletteManager : MonoBehaviour
                             GraczZabetowalTyleCoinsowNaGreen = 0;
                             GraczZabetowalTyleCoinsowNaGray = iloscKoinowKtoreObstawiam;
 
-                            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                             go.transform.parent = miejsceNaInformacjeZeBetujeNaGray.transform;
                             go.transform.localPosition = new Vector2(0, 0);
                             go.transform.localScale = new Vector2(1, 1);
                             go.transform.GetComponent<InformationScript>().mojTekst = "+" + iloscKoinowKtoreObstawiam.ToString("N0"); ;
 
-                            GameObject go2 = Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                            GameObject go2 = Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                             go2.transform.Find("Nick").GetComponent<Text>().text = GameManager.i.nickGracza;
                             go2.transform.Find("Bet").GetComponent<Text>().text = "GC: " + iloscKoinowKtoreObstawiam;
@@ -723,7 +723,7 @@ public class RouletteManager : MonoBehaviour
                     }
                     else
                     {
-                        GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                        GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                         go.transform.parent = miejsceNaErrory.transform;
                         go.transform.localPosition = new Vector2(0, 0);
@@ -733,7 +733,7 @@ public class RouletteManager : MonoBehaviour
                 }
                 else
                 {
-                    GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                    GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                     go.transform.parent = miejsceNaErrory.transform;
                     go.transform.localPosition = new Vector2(0, 0);
@@ -743,7 +743,7 @@ public class RouletteManager : MonoBehaviour
             }
             else
             {
-                GameObject go = Instantiate(i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+                GameObject go = Instantiate(i.informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
                 go.transform.parent = i.miejsceNaErrory.transform;
                 go.transform.localPosition = new Vector2(0, 0);
@@ -753,7 +753,7 @@ public class RouletteManager : MonoBehaviour
         }
         else
         {
-            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation) as GameObject;
+            GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
             go.transform.parent = miejsceNaErrory.transform;
             go.transform.localPosition = new Vector2(0, 0);
