@@ -1,5 +1,3 @@
-#pragma warning disable 109
-
 using UnityEngine;
 using System.Collections;
 using System.Net;
@@ -534,9 +532,9 @@ public class ProfilManager : MonoBehaviour
             if (exp >= expDoKolejnegoLvl)
             {
                 exp -= expDoKolejnegoLvl;
-                lvl = lvl += 1;
+                lvl += 1;
                 expDoKolejnegoLvl = Mathf.Round(expDoKolejnegoLvl * mnoznikIloscExpDoKolejnegoLvl);
-                _newIloscExpDoKolejnegoLvl = Mathf.Pow(expDoKolejnegoLvl, _newIloscExpDoKolejnegoLvl = expDoKolejnegoLvl);
+                _newIloscExpDoKolejnegoLvl = Mathf.Pow(expDoKolejnegoLvl, expDoKolejnegoLvl);
                 int fajnaNagroda = 25;
                 GameManager.i.coinsy += fajnaNagroda;
                 iloscZebranychCoinsow += fajnaNagroda;

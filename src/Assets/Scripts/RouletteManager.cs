@@ -407,10 +407,8 @@ public class RouletteManager : MonoBehaviour
                         GraczZabetowalTyleCoinsowNaRed *= 2;
                         ProfilManager.i.exp += 50;
                     }
-                    int liczbaDoOddania3 = BotsMaxBetGreen*5;
                     BotsMaxBetGreen -= BotsMaxBetGreen;
 
-                    int liczbaDoOddania4 = BotsMaxBetGray*2;
                     BotsMaxBetGray -= BotsMaxBetGray;                    
                 }
 
@@ -439,10 +437,8 @@ public class RouletteManager : MonoBehaviour
                         ProfilManager.i.exp += 50;
                     }
 
-                    int liczbaDoOddania3 = BotsMaxBetGreen*5;
                     BotsMaxBetGreen -= BotsMaxBetGreen;
 
-                    int liczbaDoOddania4 = BotsMaxBetRed*2;
                     BotsMaxBetRed -= BotsMaxBetRed;              
                 }
 
@@ -470,10 +466,8 @@ public class RouletteManager : MonoBehaviour
                         ProfilManager.i.exp += 300 ;
                     }
 
-                    int liczbaDoOddania3 = BotsMaxBetGray*2;
                     BotsMaxBetGray -= BotsMaxBetGray;
 
-                    int liczbaDoOddania4 = BotsMaxBetRed*2;
                     BotsMaxBetRed -= BotsMaxBetRed;            
 
                 }

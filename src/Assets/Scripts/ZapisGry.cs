@@ -30,8 +30,7 @@ public class ZapisGry : MonoBehaviour
 
             //losuj id gracza
             float wylosowanaLiczba = Random.Range(1f, 100000000f);
-            int convert = (int)wylosowanaLiczba;
-            ProfilManager.i.wylosowaneIdGracza = convert;
+            ProfilManager.i.wylosowaneIdGracza = (int)wylosowanaLiczba;
         }
         else
         {
