@@ -89,9 +89,9 @@ public class CoinflipManager : MonoBehaviour {
             heldTimeOdlicznieDoKolejnejRundy -= Time.deltaTime;
             if (!wylosowanoWygranego) {
 
-                int x = UnityEngine.Random.Range(1, 7);
+                int wylosowanaLiczba = UnityEngine.Random.Range(1, 7);
 
-                if (x >= 1 && x <= 3) {
+                if (wylosowanaLiczba >= 1 && wylosowanaLiczba <= 3) {
                     idWygranego = 1;
                     winAvatar.transform.GetComponent<Image>().sprite = CtSprite;
 
@@ -103,7 +103,7 @@ public class CoinflipManager : MonoBehaviour {
                         GameManager.i.coinflipHeader.transform.Find("Sliding Area").transform.Find("Handle").transform.Find("Text").GetComponent<Text>().text = "COINFLIP";                       
                     }
                 }
-                if (x >= 4 && x <= 6)
+                if (wylosowanaLiczba >= 4 && wylosowanaLiczba <= 6)
                 {
                     idWygranego = 2;
                     winAvatar.transform.GetComponent<Image>().sprite = TtSprite;
@@ -157,8 +157,8 @@ public class CoinflipManager : MonoBehaviour {
                     if (graczZabetowalNa == idWygranego)
                     {
 
-                        int v = iloscCoinsowZabetowanych * 2;
-                        winGcText.text = "WIN: +" + v.ToString("N0") + " GC";
+                        int wygrana = iloscCoinsowZabetowanych * 2;
+                        winGcText.text = "WIN: +" + wygrana.ToString("N0") + " GC";
 
                     }
                     else
@@ -196,8 +196,8 @@ public class CoinflipManager : MonoBehaviour {
                     if (graczZabetowalNa == idWygranego)
                     {
 
-                        int v = iloscCoinsowZabetowanych * 2;
-                        GameManager.i.coinsy += v;
+                        int wygrana = iloscCoinsowZabetowanych * 2;
+                        GameManager.i.coinsy += wygrana;
                         ProfilManager.i.exp += 25;
                     }
                     else {
@@ -226,29 +226,29 @@ public class CoinflipManager : MonoBehaviour {
 
         if (odliczanieDoKolejnejRundy && heldTimeBetowanieKolejnegoBota >= UnityEngine.Random.Range(2f, 4f)) {
 
-            int v = UnityEngine.Random.Range(5, 50000);
+            int iloscGcBota = UnityEngine.Random.Range(5, 50000);
 
-            int x = UnityEngine.Random.Range(0, GameManager.i.avatary.Length);
+            int idBota = UnityEngine.Random.Range(0, GameManager.i.avatary.Length);
 
-            string y = GameManager.i.nazwyBotow[x];
+            string nickBota = GameManager.i.nazwyBotow[idBota];
 
-            if (idBotowUzytych[x] == 0) {
+            if (idBotowUzytych[idBota] == 0) {
                 heldTimeBetowanieKolejnegoBota = 0;
-                idBotowUzytych[x] = 1;
+                idBotowUzytych[idBota] = 1;
                 GameObject bot = Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
-                bot.transform.Find("Nick").GetComponent<Text>().text = y;
-                bot.transform.Find("Gc").GetComponent<Text>().text = "GC: " + v.ToString("N0");
-                bot.transform.Find("Image").GetComponent<Image>().sprite = GameManager.i.avatary[x];
-                int t = UnityEngine.Random.Range(1, 6);
-                if (t >= 1 && t < 3)
+                bot.transform.Find("Nick").GetComponent<Text>().text = nickBota;
+                bot.transform.Find("Gc").GetComponent<Text>().text = "GC: " + iloscGcBota.ToString("N0");
+                bot.transform.Find("Image").GetComponent<Image>().sprite = GameManager.i.avatary[idBota];
+                int wylosowanyTeam = UnityEngine.Random.Range(1, 6);
+                if (wylosowanyTeam >= 1 && wylosowanyTeam < 3)
                 {
                     bot.transform.Find("Team").GetComponent<Image>().sprite = CtSprite;
-                    iloscGcCt += v;
+                    iloscGcCt += iloscGcBota;
                 }
-                if (t >= 3 && t <= 6)
+                if (wylosowanyTeam >= 3 && wylosowanyTeam <= 6)
                 {
                     bot.transform.Find("Team").GetComponent<Image>().sprite = TtSprite;
-                    iloscGcTt += v;
+                    iloscGcTt += iloscGcBota;
                 }
                 bot.transform.parent = miejsceNaRespienieBotow.transform;
                 bot.transform.localScale = new Vector2(1, 1);

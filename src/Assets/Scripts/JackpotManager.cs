@@ -363,15 +363,15 @@ public class JackpotManager : MonoBehaviour
 
                             ProfilManager.i.exp += 5f;
 
-                            DropCurrency gracze = new DropCurrency();
-                            gracze.idAvataru = ProfilManager.i.idWybranegoAvataru;
-                            gracze.nick = GameManager.i.nickGracza;
-                            gracze.iloscGc = iloscCoinsowKtoreGraczObstawia;
+                            DropCurrency gracz = new DropCurrency();
+                            gracz.idAvataru = ProfilManager.i.idWybranegoAvataru;
+                            gracz.nick = GameManager.i.nickGracza;
+                            gracz.iloscGc = iloscCoinsowKtoreGraczObstawia;
 
                             iloscGcWPuli += iloscCoinsowKtoreGraczObstawia;
 
 
-                            Gracze.Add(gracze);
+                            Gracze.Add(gracz);
 
 
                             GameObject bot = Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
@@ -386,7 +386,7 @@ public class JackpotManager : MonoBehaviour
 
 
 
-                            gracze.obj = bot;
+                            gracz.obj = bot;
 
 
                             graczZabetowal = true;
@@ -452,12 +452,12 @@ public class JackpotManager : MonoBehaviour
                 calkowitaSzansa += Gracze[i].szansa;
             }
 
-            float wylosowanyInt = Random.Range(0f, calkowitaSzansa);
+            float wylosowanaSzansa = Random.Range(0f, calkowitaSzansa);
 
 
             for (int i = 0; i < Gracze.Count; i++)
             {
-                    if (wylosowanyInt <= Gracze[i].szansa)
+                    if (wylosowanaSzansa <= Gracze[i].szansa)
                     {
                         
 
@@ -486,7 +486,7 @@ public class JackpotManager : MonoBehaviour
                     else
                     {
 
-                        wylosowanyInt -= Gracze[i].szansa;
+                        wylosowanaSzansa -= Gracze[i].szansa;
 
                     }
 

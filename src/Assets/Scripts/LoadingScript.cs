@@ -431,8 +431,8 @@ public class LoadingScript : MonoBehaviour {
         WWW w = new WWW("http://game-data.example/baza_danych/king_of_gambling/version.txt");
         yield return w;
         string ZawartoscPliku = w.text;
-        string[] lol = ZawartoscPliku.Split(new string[] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
-        string[] dane = lol[0].Split(',');
+        string[] linie = ZawartoscPliku.Split(new string[] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+        string[] dane = linie[0].Split(',');
 
         if(GameManager.i.wersjaGry != dane[0])
         {

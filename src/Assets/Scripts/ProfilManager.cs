@@ -1025,16 +1025,16 @@ public class ProfilManager : MonoBehaviour
         {
             if (this.gifty[j].StartsWith(GameManager.i.nickGracza + ","))
             {
-                string[] array = this.gifty[j].Split(new char[]
+                string[] daneGiftu = this.gifty[j].Split(new char[]
                 {
                     ','
                 });
-                int num = int.Parse(array[1]);
-                int num2 = int.Parse(array[2]);
-                GameManager.i.giftCoinsy = num;
-                GameManager.i.giftExp = num2;
-                i.iloscZebranychCoinsow += num;
-                GameManager.i.giftRewardText.text = "+" + num.ToString("N0") + " GC\n+" + num2.ToString("N0") + " EXP";
+                int iloscGc = int.Parse(daneGiftu[1]);
+                int iloscExp = int.Parse(daneGiftu[2]);
+                GameManager.i.giftCoinsy = iloscGc;
+                GameManager.i.giftExp = iloscExp;
+                i.iloscZebranychCoinsow += iloscGc;
+                GameManager.i.giftRewardText.text = "+" + iloscGc.ToString("N0") + " GC\n+" + iloscExp.ToString("N0") + " EXP";
                 GameManager.i.giftContainer.SetActive(true);
             }
         }
