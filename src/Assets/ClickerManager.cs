@@ -41,8 +41,8 @@ public class ClickerManager : MonoBehaviour {
 
         info2.text = "GC: " + GameManager.i.coinsy.ToString("N0");
 
-        float x = iloscKlikniecDoZdobyciaCoina - iloscKlikniec;
-        info1.text = "Clicks to get 1 Gambling Coin: " + x.ToString("N0");
+        float pozostaleKlikniecia = iloscKlikniecDoZdobyciaCoina - iloscKlikniec;
+        info1.text = "Clicks to get 1 Gambling Coin: " + pozostaleKlikniecia.ToString("N0");
 
         if (iloscKlikniec >= iloscKlikniecDoZdobyciaCoina) {
             iloscKlikniecDoZdobyciaCoina = 200;

@@ -483,22 +483,22 @@ public class CrashManager : MonoBehaviour
                 mnoznik = 1f;
                 trwaGra = true;
 
-                float wysokacZyniska = UnityEngine.Random.Range(1f, 8.5f);
+                float wysokaCzyNiska = UnityEngine.Random.Range(1f, 8.5f);
 
-                if (wysokacZyniska >= 1f && wysokacZyniska < 2f)
+                if (wysokaCzyNiska >= 1f && wysokaCzyNiska < 2f)
                 {
                     zcrashujeNaLiczbie = UnityEngine.Random.Range(1.01f, 1.25f);
                 }
-                if (wysokacZyniska >= 2f && wysokacZyniska < 8f)
+                if (wysokaCzyNiska >= 2f && wysokaCzyNiska < 8f)
                 {
                     zcrashujeNaLiczbie = UnityEngine.Random.Range(1.5f, 5f);
                 }
-                if (wysokacZyniska >= 8f && wysokacZyniska <= 8.5f)
+                if (wysokaCzyNiska >= 8f && wysokaCzyNiska <= 8.5f)
                 {
                     zcrashujeNaLiczbie = UnityEngine.Random.Range(5f, 300f);
                 }
 
-                wysokaczyniska = wysokacZyniska;
+                wysokaczyniska = wysokaCzyNiska;
             }
             infoText.text = "Next round in " + heldTimeOdliczanieDoKolejnejRundy.ToString("N2") + "S!";
             infoText.color = infoTextColorDefault;
@@ -547,11 +547,11 @@ public class CrashManager : MonoBehaviour
                         {
                             GameManager.i.coinsy = GameManager.i.coinsy - betAmount;
 
-                            GameObject newAdditioni = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
-                            newAdditioni.transform.parent = miejsceNaInformacjeOZmianieIlosciCoinsow.transform;
-                            newAdditioni.transform.localPosition = new Vector2(0f, 0f);
-                            newAdditioni.transform.localScale = new Vector2(1f, 1f);
-                            newAdditioni.transform.GetComponent<InformationScript>().mojTekst = "-" + betAmount.ToString("N0");
+                            GameObject newAddition = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
+                            newAddition.transform.parent = miejsceNaInformacjeOZmianieIlosciCoinsow.transform;
+                            newAddition.transform.localPosition = new Vector2(0f, 0f);
+                            newAddition.transform.localScale = new Vector2(1f, 1f);
+                            newAddition.transform.GetComponent<InformationScript>().mojTekst = "-" + betAmount.ToString("N0");
 
                             ProfilManager.i.exp += 5f;
 
@@ -610,11 +610,11 @@ public class CrashManager : MonoBehaviour
                             float liczbaGraczaZDostatnimMnoznikiem = betAmount * mnoznik;
                             int intLiczbaGraczaZDostatnimMnoznikiem = (int)liczbaGraczaZDostatnimMnoznikiem;
 
-                            GameObject newAdditioni = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
-                            newAdditioni.transform.parent = miejsceNaInformacjeOZmianieIlosciCoinsow.transform;
-                            newAdditioni.transform.localPosition = new Vector2(0f, 0f);
-                            newAdditioni.transform.localScale = new Vector2(1f, 1f);
-                            newAdditioni.transform.GetComponent<InformationScript>().mojTekst = "+" + intLiczbaGraczaZDostatnimMnoznikiem.ToString("N0");
+                            GameObject newAddition = Instantiate(RouletteManager.i.informacjePrefab, new Vector3(0f, 0f, transform.position.z), transform.localRotation);
+                            newAddition.transform.parent = miejsceNaInformacjeOZmianieIlosciCoinsow.transform;
+                            newAddition.transform.localPosition = new Vector2(0f, 0f);
+                            newAddition.transform.localScale = new Vector2(1f, 1f);
+                            newAddition.transform.GetComponent<InformationScript>().mojTekst = "+" + intLiczbaGraczaZDostatnimMnoznikiem.ToString("N0");
 
                             GameManager.i.coinsy = GameManager.i.coinsy + intLiczbaGraczaZDostatnimMnoznikiem;
 

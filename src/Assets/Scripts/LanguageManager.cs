@@ -29,9 +29,9 @@ public class LanguageManager : MonoBehaviour
         if (wybralJezykAngielski == 1)
         {
 
-            float coinsyDoZdobycia = ClickerManager.i.iloscKlikniecDoZdobyciaCoina - ClickerManager.i.iloscKlikniec;
+            float pozostaleKlikniecia = ClickerManager.i.iloscKlikniecDoZdobyciaCoina - ClickerManager.i.iloscKlikniec;
 
-            ClickerManager.i.info1.text = "Clicks to get 1 Gambling Coin: " + coinsyDoZdobycia.ToString("N0");
+            ClickerManager.i.info1.text = "Clicks to get 1 Gambling Coin: " + pozostaleKlikniecia.ToString("N0");
 
 
             rouletteClear.text = "Clear";

@@ -487,17 +487,17 @@ public class RouletteManager : MonoBehaviour
 
     public void SortRedBots()
     {
-        List<GameObject> les_gameobjects = new List<GameObject>();
+        List<GameObject> botyRed = new List<GameObject>();
 
         Transform parent = botsRedPanelObj.transform;
         foreach (Transform child in parent)
         {
-            les_gameobjects.Add(child.gameObject);
+            botyRed.Add(child.gameObject);
         }
 
-        for (int i = 0; i < les_gameobjects.Count; i++)
+        for (int i = 0; i < botyRed.Count; i++)
         {
-            Debug.Log(les_gameobjects[i].name);
+            Debug.Log(botyRed[i].name);
         }
     }
 
