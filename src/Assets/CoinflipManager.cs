@@ -164,7 +164,7 @@ public class CoinflipManager : MonoBehaviour {
                     else
                     {
 
-                        winGcText.text = "WIN: " + "-" + (iloscCoinsowZabetowanych).ToString("N0") + " GC";
+                        winGcText.text = "WIN: -" + iloscCoinsowZabetowanych.ToString("N0") + " GC";
                     }
                 }
             }

@@ -24,7 +24,7 @@ public class InformationScript : MonoBehaviour
     void Start()
     {
         thisText = GetComponent<Text>();
-        thisText.text = mojTekst.ToString();
+        thisText.text = mojTekst;
 
         GetComponent<Text>().color = kolorZoltyZanikania[0];
 

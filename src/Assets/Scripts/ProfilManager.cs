@@ -100,7 +100,7 @@ public class ProfilManager : MonoBehaviour
         heldTimeAktuGifty = Time.time;
         heldTimeAktuRejestracji = Time.time;
         heldTimeOgloszenie = Time.time;
-        idKompa = SystemInfo.deviceUniqueIdentifier.ToString();
+        idKompa = SystemInfo.deviceUniqueIdentifier;
     }
 
     public void Awake()
@@ -1043,7 +1043,6 @@ public class ProfilManager : MonoBehaviour
         WWW w3 = new WWW("http://gameserver.example/baza_danych/king_of_gambling/stworzBackup.php?omin=nie");
         yield return w3;
         StopCoroutine("SprawdzGifty");
-        yield break;
     }
     public IEnumerator DodajOnline()
     {
@@ -1143,7 +1142,6 @@ public class ProfilManager : MonoBehaviour
             }, StringSplitOptions.RemoveEmptyEntries);
         }
         StopCoroutine("ZreportujBaze");
-        yield break;
     }
     public IEnumerator PobierzIp()
     {
@@ -1161,7 +1159,6 @@ public class ProfilManager : MonoBehaviour
             }
         }
         StopCoroutine("PobierzIp");
-        yield break;
     }
 
     public void OnApplicationPause()

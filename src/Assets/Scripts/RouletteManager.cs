@@ -555,7 +555,7 @@ public class RouletteManager : MonoBehaviour
             }
             else
             {
-                go.transform.GetComponent<InformationScript>().mojTekst = "" + liczbaKtoraMamJeszcze.ToString("N0");
+                go.transform.GetComponent<InformationScript>().mojTekst = liczbaKtoraMamJeszcze.ToString("N0");
             }
 
             iloscKoinowKtoreObstawiam = 0;
