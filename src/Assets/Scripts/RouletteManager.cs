@@ -558,7 +558,6 @@ public class RouletteManager : MonoBehaviour
                 go.transform.GetComponent<InformationScript>().mojTekst = liczbaKtoraMamJeszcze.ToString("N0");
             }
 
-            iloscKoinowKtoreObstawiam = 0;
             iloscKoinowKtoreObstawiam = GameManager.i.coinsy;
         }
         else
@@ -576,14 +575,14 @@ public class RouletteManager : MonoBehaviour
     {
         if (GameManager.i.coinsy > 0)
         {
-            int polowaNaPlus = iloscKoinowKtoreObstawiam / 2;
+            int polowa = iloscKoinowKtoreObstawiam / 2;
 
             GameObject go = Instantiate(informacjePrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
             go.transform.parent = miejsceNaInformacjeOBetAmount.transform;
             go.transform.localPosition = new Vector2(0, 0);
             go.transform.localScale = new Vector2(1, 1);
-            go.transform.GetComponent<InformationScript>().mojTekst = "-" + polowaNaPlus.ToString("N0");
+            go.transform.GetComponent<InformationScript>().mojTekst = "-" + polowa.ToString("N0");
 
             iloscKoinowKtoreObstawiam = iloscKoinowKtoreObstawiam / 2;
         }
@@ -700,7 +699,7 @@ public class RouletteManager : MonoBehaviour
                             go.transform.parent = miejsceNaInformacjeZeBetujeNaGray.transform;
                             go.transform.localPosition = new Vector2(0, 0);
                             go.transform.localScale = new Vector2(1, 1);
-                            go.transform.GetComponent<InformationScript>().mojTekst = "+" + iloscKoinowKtoreObstawiam.ToString("N0"); ;
+                            go.transform.GetComponent<InformationScript>().mojTekst = "+" + iloscKoinowKtoreObstawiam.ToString("N0");
 
                             GameObject go2 = Instantiate(botPrefab, new Vector3(0, 0, transform.position.z), transform.localRotation);
 
