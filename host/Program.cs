@@ -74,7 +74,7 @@ public static class Program
             output.WriteLine("unknown command");
             return;
         }
-        object value = int.TryParse(argument, out var number) ? number : argument;
+        object value = int.TryParse(argument, out var number) && method.GetParameters().FirstOrDefault()?.ParameterType != typeof(string) ? number : argument;
         try
         {
             method.Invoke(component, method.GetParameters().Length == 0 ? null : new[] { value });
