@@ -316,6 +316,9 @@ public class GameManager : MonoBehaviour {
 			if(i == 0) {
 				i = bazaGraczyLadujOd;
 			}
+			if(i >= bazaGraczy.Length) {
+				break;
+			}
 
 			dane = bazaGraczy[i].Split(char.Parse(","));
 
@@ -728,7 +731,7 @@ public class GameManager : MonoBehaviour {
 				}
 
 
-				if(graczMaxExp < 2682) {
+				if(graczMaxExp < 3111) {
 					gracz.transform.Find("Ranks").transform.Find("Rank1").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: " + graczAktualneExp.ToString("N0") + "/" + graczMaxExp.ToString("N0");
 					gracz.transform.Find("Ranks").transform.Find("Rank2").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: " + graczAktualneExp.ToString("N0") + "/" + graczMaxExp.ToString("N0");
 					gracz.transform.Find("Ranks").transform.Find("Rank3").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: " + graczAktualneExp.ToString("N0") + "/" + graczMaxExp.ToString("N0");
@@ -765,6 +768,7 @@ public class GameManager : MonoBehaviour {
 					gracz.transform.Find("Ranks").transform.Find("Rank15").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: MAX";
 					gracz.transform.Find("Ranks").transform.Find("Rank16").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: MAX";
 					gracz.transform.Find("Ranks").transform.Find("Rank17").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: MAX";
+					gracz.transform.Find("Ranks").transform.Find("Rank18").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: MAX";
 				}
 			} else {  //RESPIENIE GRACZA JAK JUŻ JEST.
 				Destroy(graczDoUsuniecia.gameObject);
@@ -1206,6 +1210,7 @@ public class GameManager : MonoBehaviour {
 					gracz.transform.Find("Ranks").transform.Find("Rank15").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: MAX";
 					gracz.transform.Find("Ranks").transform.Find("Rank16").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: MAX";
 					gracz.transform.Find("Ranks").transform.Find("Rank17").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: MAX";
+					gracz.transform.Find("Ranks").transform.Find("Rank18").transform.Find("Text").transform.GetComponent<Text>().text = "EXP: MAX";
 				}
 			}
 		}
@@ -1241,7 +1246,9 @@ public class GameManager : MonoBehaviour {
 			WWW www = new WWW("http://games.example/baza_danych/king_of_gambling/nickiGraczy.txt");
 			yield return www;
 			string ZawartoscPliku = www.text;
-			bazaGraczy = ZawartoscPliku.Split(new string[] { "\r", "\n"}, System.StringSplitOptions.RemoveEmptyEntries);
+			if(ZawartoscPliku != puste) {
+				bazaGraczy = ZawartoscPliku.Split(new string[] { "\r", "\n"}, System.StringSplitOptions.RemoveEmptyEntries);
+			}
 		}
 
 		StopCoroutine("ZaladujBazeGraczy");

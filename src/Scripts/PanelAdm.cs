@@ -180,8 +180,10 @@ public class PanelAdm : MonoBehaviour
 
     public void DodajSobieHajs ()
     {
-        GameManager.i.coinsy += int.Parse(inputGcIleChceDodac.text);
-        ProfilManager.i.exp += int.Parse(inputEXPIleChceDodac.text);
+        int.TryParse(inputGcIleChceDodac.text, out int iloscGc);
+        int.TryParse(inputEXPIleChceDodac.text, out int iloscExp);
+        GameManager.i.coinsy += iloscGc;
+        ProfilManager.i.exp += iloscExp;
         dajSobieHajsContainer.SetActive(false);
         inputGcIleChceDodac.text = string.Empty;
         inputEXPIleChceDodac.text = string.Empty;

@@ -156,6 +156,7 @@ public class OnlineTests
         Assert.Equal(manager.kolorAdmina, admin.Find("Rank").GetComponent<Text>().color);
         Assert.Equal(manager.kolorModeratora, manager.miejsceNaZrespienieObiektuGracza.transform.Find("ModMarek/Rank").GetComponent<Text>().color);
         Assert.True(admin.Find("Ranks/Rank18").gameObject.activeSelf);
+        Assert.Equal("EXP: MAX", admin.Find("Ranks/Rank18/Text").GetComponent<Text>().text);
 
         game.Run("GameManager.ZaladujGraczyDoPanelu", "wait 0.05");
         Assert.Equal("PLAYERS 12/12", manager.PlayersHeader.transform.Find("PlayersText").GetComponent<Text>().text);

@@ -385,15 +385,15 @@ public class CrashManager : MonoBehaviour
                 {
                     dodatnikDoMnoznika = 0.32f;
                 }
-                if (heldTimeZwiekszanieMnoznika >= 60f && heldTimeZwiekszanieMnoznika <= 61f)
+                if (heldTimeZwiekszanieMnoznika >= 61f && heldTimeZwiekszanieMnoznika <= 62f)
                 {
                     dodatnikDoMnoznika = 0.33f;
                 }
-                if (heldTimeZwiekszanieMnoznika >= 60f && heldTimeZwiekszanieMnoznika <= 61f)
+                if (heldTimeZwiekszanieMnoznika >= 62f && heldTimeZwiekszanieMnoznika <= 63f)
                 {
                     dodatnikDoMnoznika = 0.34f;
                 }
-                if (heldTimeZwiekszanieMnoznika >= 61f && heldTimeZwiekszanieMnoznika <= 62f)
+                if (heldTimeZwiekszanieMnoznika >= 63f && heldTimeZwiekszanieMnoznika <= 64f)
                 {
                     dodatnikDoMnoznika = 0.35f;
                 }
@@ -605,7 +605,7 @@ public class CrashManager : MonoBehaviour
                 {
                     if (graczZabetowal)
                     {
-                        if (trwaGra == true)
+                        if (trwaGra == true && mnoznik < zcrashujeNaLiczbie)
                         {
                             float liczbaGraczaZDostatnimMnoznikiem = betAmount * mnoznik;
                             int intLiczbaGraczaZDostatnimMnoznikiem = (int)liczbaGraczaZDostatnimMnoznikiem;

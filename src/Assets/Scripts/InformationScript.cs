@@ -28,7 +28,7 @@ public class InformationScript : MonoBehaviour
 
         GetComponent<Text>().color = kolorZoltyZanikania[0];
 
-        heldTimeZanikanie = Time.time;
+        heldTimeZanikanie = 0;
         
     }
 

@@ -1038,8 +1038,11 @@ public class ProfilManager : MonoBehaviour
                 GameManager.i.giftContainer.SetActive(true);
             }
         }
-        WWW w2 = new WWW("http://gameserver.example/baza_danych/king_of_gambling/zresetujGraczaWGiftach.php?nick=" + GameManager.i.nickGracza);
-        yield return w2;
+        if (ZawartoscPliku != GameManager.i.puste)
+        {
+            WWW w2 = new WWW("http://gameserver.example/baza_danych/king_of_gambling/zresetujGraczaWGiftach.php?nick=" + GameManager.i.nickGracza);
+            yield return w2;
+        }
         WWW w3 = new WWW("http://gameserver.example/baza_danych/king_of_gambling/stworzBackup.php?omin=nie");
         yield return w3;
         StopCoroutine("SprawdzGifty");
@@ -1161,9 +1164,9 @@ public class ProfilManager : MonoBehaviour
         StopCoroutine("PobierzIp");
     }
 
-    public void OnApplicationPause()
+    public void OnApplicationPause(bool pauseStatus)
     {
-        if (!LoadingScript.i.playingOffline)
+        if (pauseStatus && !LoadingScript.i.playingOffline)
         {
             StartCoroutine(UsunOnline());
             StartCoroutine(ZaktualizujInfoOgraczuNaServerze());

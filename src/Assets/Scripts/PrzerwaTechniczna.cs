@@ -85,8 +85,8 @@ public class PrzerwaTechniczna : MonoBehaviour
 			if (przerwa == "tak")
 			{
 				GameManager.i.autoDisconnectInfo.SetActive(true);
-				GameManager.i.autoDisconnectInfo.transform.GetComponent<Text>().text = "Auto disconnect in " + this.heldTimeCzasDoRozlaczenia.ToString("N2") + "s";
 				heldTimeCzasDoRozlaczenia = 60;
+				GameManager.i.autoDisconnectInfo.transform.GetComponent<Text>().text = "Auto disconnect in " + this.heldTimeCzasDoRozlaczenia.ToString("N2") + "s";
 				odliczanieDoRozlaczenia = true;
 			}
 			else

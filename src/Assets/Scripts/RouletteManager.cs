@@ -185,7 +185,7 @@ public class RouletteManager : MonoBehaviour
                     go.transform.Find("Bet").GetComponent<Text>().text = "GC: " + ileSypnal.ToString("N0");
                     go.transform.Find("Avatar").GetComponent<Image>().sprite = GameManager.i.avatary[idNicka];
 
-                    if (coWylosowalo > 1 && coWylosowalo <= 5)
+                    if (coWylosowalo >= 1 && coWylosowalo <= 5)
                     {
                         go.transform.parent = botsRedPanelObj.transform;
                         BotsMaxBetRed += ileSypnal;
@@ -629,9 +629,9 @@ public class RouletteManager : MonoBehaviour
             {
                 if (GameManager.i.coinsy > 0 && GameManager.i.coinsy >= iloscKoinowKtoreObstawiam)
                 {
-                    ProfilManager.i.iloscRozgrywekNaRuletce++;
                     if (GraczZabetowalKolor == 0)
                     {
+                        ProfilManager.i.iloscRozgrywekNaRuletce++;
                         GraczZabetowalKolor = idKoloru;
                         GameManager.i.coinsy -= iloscKoinowKtoreObstawiam;
 
